@@ -79,10 +79,14 @@ namespace OOPs
         public void Advance_shoot1(List<Bullet> enemy_bullets)
         {
             Bullet bullet1 = new Bullet(tmplist, middleX, middleY, 5, 0, 1, 5,1);//Center
+            enemy_bullets.AddRange(tmplist);
+            tmplist.Clear();
         }
         public void Advance_shoot2(List<Bullet> enemy_bullets)
         {
             Bullet bullet2 = new Bullet(tmplist, middleX, middleY, 5, 0, 1, 3,1);
+            enemy_bullets.AddRange(tmplist);
+            tmplist.Clear();
         }
         public void Normal_Shoot1(List<Bullet> enemy_bullets, MainCharacter Main)
         {

@@ -179,9 +179,7 @@ namespace OOPs
             skillE--;
             // Everything whose middle lies within 150 px of the ship's middle is wiped.
             enemy_bullets.RemoveAll(Near);
-            int wiped = enemies.RemoveAll(Near);
-            for (int i = 0; i < wiped; i++)
-                getScore(f1.hitPoint);
+            getScore(f1.hitPoint * enemies.RemoveAll(Near));
             Circle(bullets);
         }
         bool Near(Flying_objects o)
@@ -195,8 +193,7 @@ namespace OOPs
             if (skillR == 0)
                 return;
             skillR--;
-            for (int i = 0; i < enemies.Count; i++)
-                getScore(f1.hitPoint);
+            getScore(f1.hitPoint * enemies.Count);
             enemy_bullets.Clear();
             enemies.Clear();
         }

@@ -693,6 +693,7 @@ namespace OOPs {
                     playtime = 0;
                     CollisionBullets.Clear();
                     bullets.Clear();
+                    portalAvailable = false;
                     port.Clear();
                     drops.Clear();
                     enemies.Clear();
@@ -700,7 +701,6 @@ namespace OOPs {
                     bossLife.Visible = false;
                     BossTimer.Enabled = false;
                     BossSkillTimer.Enabled = false;
-                    portalAvailable = false;
                 }
             }
 

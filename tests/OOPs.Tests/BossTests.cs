@@ -139,6 +139,22 @@ namespace OOPs.Tests {
             }
         }
 
+        [Fact]
+        public void BeatingTheBossWhileThePortalsAreOpenStartsTheNextRound() {
+            using (Form1 f = Game.Open()) {
+                Arrive(f);
+                f.Tick("GameTimer_Tick", 10);
+                Assert.True(f.portalAvailable);
+
+                // Hiding the boss icon repaints the shown form at once; a paint that fails there
+                // ends the program, which disposes the form.
+                Beat(f);
+                Assert.False(f.IsDisposed);
+                Assert.Equal(2, f.round);
+                Assert.False(f.portalAvailable);
+            }
+        }
+
         static bool Over(Flying_objects o, int x, int y) {
             return o.posX + o.width > x && x + 40 > o.posX && o.posY + o.height > y && y + 40 > o.posY;
         }

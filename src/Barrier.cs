@@ -40,8 +40,8 @@ namespace OOPs
         }
         public void move()
         {
-            posX += move_speed * Math.Cos(move_angle * Math.PI / 180);
-            posY += move_speed * Math.Sin(move_angle * Math.PI / 180);
+            posX += move_speed * Math.Cos(move_angle);
+            posY += move_speed * Math.Sin(move_angle);
             // Lifetime counts down once per move; isDead only reports true after it passes below
             // zero.
             survive_time--;

@@ -300,6 +300,7 @@ namespace OOPs
                     Damaged(bullets[i].getDamage());
                     main.getScore(main.f1.hitPoint);
                     bullets.RemoveAt(i);
+                    i--;
                 }
             }
         }

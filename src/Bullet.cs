@@ -133,7 +133,9 @@ namespace OOPs
                 }
                 else if (action_count < action_time)
                 {
-                    accelerate = move_speed;
+                    // The speed is kept on the first paused tick, before it is set to 0.
+                    if (action_count == action_time / 2)
+                        accelerate = move_speed;
                     move_speed = 0;
                     action_count++;
                 }
@@ -170,7 +172,7 @@ namespace OOPs
                     {
                         double theta = (Math.PI / 12) * i;
                         double R = Math.Sqrt((16 * Math.Cos(theta) * Math.Cos(theta)) + (Math.Sin(theta) * Math.Sin(theta)));
-                        double angle = Math.Tanh(0.25 * (Math.Sin(theta) / Math.Cos(theta)));
+                        double angle = Math.Atan(0.25 * (Math.Sin(theta) / Math.Cos(theta)));
                         if (i < 12)
                             angle += Math.PI;
                         Bullet bullet5 = new Bullet(bullets, posX, posY, R, angle, 1, 0,0);
@@ -225,7 +227,7 @@ namespace OOPs
                 if (action_count == action_time)
                 {
                     if (mc.posX == posX)
-                        move_angle = -Math.PI;
+                        move_angle = mc.posY > posY ? Math.PI / 2 : -Math.PI / 2;
                     else
                     {
                         LockOnMainCharacter(mc);

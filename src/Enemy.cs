@@ -15,7 +15,8 @@ namespace OOPs
         public int shoot_interval; 
         public int enemy_hp;
         public int drop_type;
-        
+        // One generator for all enemies, so enemies made in the same clock tick still differ.
+        static Random rnd = new Random();
 
         public Enemy(List<Enemy> enemies, double X, double Y, double W, double H, int Speed, double Angle, int Hp)
         {
@@ -28,7 +29,6 @@ namespace OOPs
             enemy_hp = Hp;
             theta = 0;
             shoot_count = 0;
-            Random rnd = new Random();
             // drop_type is 0–9. shoot_type is bullet pattern 0–2. Fire interval is 10–40 ticks.
             drop_type = rnd.Next(10);
             shoot_type = rnd.Next(3);

@@ -198,6 +198,12 @@ namespace OOPs {
             }
 
             e.Graphics.DrawImage(floatLayer, 0, 0);
+            g.Dispose();
+            g_n.Dispose();
+            g2.Dispose();
+            g3.Dispose();
+            g4.Dispose();
+            floatLayer.Dispose();
         }
 
         private void FeiJaiTimer_Tick(object sender, EventArgs e) {

@@ -155,6 +155,44 @@ namespace OOPs.Tests {
             }
         }
 
+        [Fact]
+        public void BossBarriersAndBulletsFollowTheirPatterns() {
+            using (Form1 f = Game.Open()) {
+                List<Bullet> enemyBullets = f.Get<List<Bullet>>("CollisionBullets");
+                List<Barrier> barriers = f.Get<List<Barrier>>("barriers");
+
+                // A type-1 barrier that a bullet hits bursts into three children, 120 degrees
+                // apart around the bullet's path, each with a third of its speed.
+                new Barrier(barriers, 200, 200, 40, 40, 0, 0, 1);
+                new Bullet(enemyBullets, 210, 210, 6, Math.PI / 2, 1, 0, 0);
+                f.Tick("CollisionDetect_Tick");
+                Barrier[] children = barriers.Skip(1).ToArray();
+                Assert.Equal(3, children.Length);
+                f.Tick("BulletTimer_Tick");
+                for (int i = 0; i < 3; i++) {
+                    Assert.Equal(200 + 2 * Math.Cos(Math.PI / 2 + i * 2 * Math.PI / 3), children[i].posX, 6);
+                    Assert.Equal(200 + 2 * Math.Sin(Math.PI / 2 + i * 2 * Math.PI / 3), children[i].posY, 6);
+                }
+                barriers.Clear();
+
+                // A type-8 bullet moves for 10 ticks, pauses for 10, then goes on at its own
+                // speed, turned by 30 degrees.
+                Bullet pausing = new Bullet(enemyBullets, 100, 100, 4, 0, 1, 8, 0);
+                f.Tick("BulletTimer_Tick", 22);
+                Assert.Equal(4, pausing.move_speed);
+                Assert.Equal(100 - 4 * Math.Sin(Math.PI / 6), pausing.posY, 6);
+                enemyBullets.Clear();
+
+                // Raining's type-9 bullet bursts into 24 whose velocities end on the ellipse
+                // (x/4)^2 + y^2 = 1.
+                Bullet rain = new Bullet(enemyBullets, 200, 100, 3, Math.PI / 2, 1, 9, 0);
+                for (int i = 0; i < 150 && enemyBullets.Contains(rain); i++)
+                    f.Tick("BulletTimer_Tick");
+                Assert.Equal(24, enemyBullets.Count);
+                Assert.All(enemyBullets, b => Assert.Equal(1, Math.Pow(b.move_speed * Math.Cos(b.move_angle) / 4, 2) + Math.Pow(b.move_speed * Math.Sin(b.move_angle), 2), 6));
+            }
+        }
+
         static bool Over(Flying_objects o, int x, int y) {
             return o.posX + o.width > x && x + 40 > o.posX && o.posY + o.height > y && y + 40 > o.posY;
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -34,6 +35,19 @@ namespace OOPs.Tests {
                 // Fire intervals are at most 40 ticks.
                 f.Tick("enemyTimer", 40);
                 Assert.NotEmpty(f.Get<List<Bullet>>("CollisionBullets"));
+            }
+        }
+
+        [Fact]
+        public void RepaintsDoNotPileUpMemory() {
+            using (Form1 f = Game.Open()) {
+                for (int i = 0; i < 20; i++)
+                    f.Refresh();
+                long before = Process.GetCurrentProcess().WorkingSet64;
+                for (int i = 0; i < 60; i++)
+                    f.Refresh();
+                // Each paint draws on an 800x1100 layer of about 3.5 MB.
+                Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 60L * 3500000 / 4);
             }
         }
 

@@ -68,7 +68,7 @@ namespace OOPs {
         public int bossSpawnTime = 30;
         private int playtime = 0;
         private int bossSkill = 0;
-        internal MainCharacter test = new MainCharacter();
+        internal MainCharacter mainCharacter = new MainCharacter();
         private List<Bullet> bullets = new List<Bullet>();
         private List<Bullet> CollisionBullets = new List<Bullet>();
         private List<Barrier> barriers = new List<Barrier>();
@@ -100,14 +100,14 @@ namespace OOPs {
         public Form1() {
             InitializeComponent();
             
-            test.f1 = this;
+            mainCharacter.f1 = this;
             bossHead = bossPicture.Images[round - 1];
             score[0] = score_0;
             score[1] = score_1;
             score[2] = score_2;
             score[3] = score_3;
             score[4] = score_4;
-            test.scoreUpdate();
+            mainCharacter.scoreUpdate();
         }
 
         private void Form1_Load(object sender, EventArgs e) {
@@ -168,13 +168,13 @@ namespace OOPs {
 
             // Skill barrier lifetime is counted in paint passes, not timer ticks, because
             // survive_time is lowered here each time the form repaints.
-            for (int sb_index = 0; sb_index < test.skill_barrier.Count(); sb_index++) {
-                g.DrawImage(Barrier, Convert.ToInt32(test.skill_barrier[sb_index].posX), Convert.ToInt32(test.skill_barrier[sb_index].posY));
-                test.skill_barrier[sb_index].survive_time--;
-                if (test.skill_barrier[sb_index].isDead()) {
+            for (int sb_index = 0; sb_index < mainCharacter.skill_barrier.Count(); sb_index++) {
+                g.DrawImage(Barrier, Convert.ToInt32(mainCharacter.skill_barrier[sb_index].posX), Convert.ToInt32(mainCharacter.skill_barrier[sb_index].posY));
+                mainCharacter.skill_barrier[sb_index].survive_time--;
+                if (mainCharacter.skill_barrier[sb_index].isDead()) {
                     // The index steps back after RemoveAt so the element that slides into this
                     // slot is not skipped.
-                    test.skill_barrier.RemoveAt(sb_index);
+                    mainCharacter.skill_barrier.RemoveAt(sb_index);
                     sb_index--;
                 }
             }
@@ -188,12 +188,12 @@ namespace OOPs {
             }
             // InvincibleImage has the same three frames as FeiJai, so the shared FeiJaiindex stays
             // in range for both lists.
-            if (test.isInvincible) e.Graphics.DrawImage(InvincibleImage.Images[FeiJaiindex], Convert.ToInt32(test.posX), Convert.ToInt32(test.posY));
+            if (mainCharacter.isInvincible) e.Graphics.DrawImage(InvincibleImage.Images[FeiJaiindex], Convert.ToInt32(mainCharacter.posX), Convert.ToInt32(mainCharacter.posY));
             else {
                 if (shoot) {
-                    g3.DrawImage(FeiJai.Images[FeiJaiindex], Convert.ToInt32(test.posX), Convert.ToInt32(test.posY));
+                    g3.DrawImage(FeiJai.Images[FeiJaiindex], Convert.ToInt32(mainCharacter.posX), Convert.ToInt32(mainCharacter.posY));
                 } else {
-                    g3.DrawImage(FeiJai.Images[0], Convert.ToInt32(test.posX), Convert.ToInt32(test.posY));
+                    g3.DrawImage(FeiJai.Images[0], Convert.ToInt32(mainCharacter.posX), Convert.ToInt32(mainCharacter.posY));
                 }
             }
 
@@ -214,36 +214,36 @@ namespace OOPs {
         }
 
         private void ShootTimerTick(object sender, EventArgs e) {
-            test.Shoot(bullets);
+            mainCharacter.Shoot(bullets);
         }
 
         private void MoveTimer_Tick(object sender, EventArgs e) {
             // Each direction moves the top-left corner and the middle point by the same amount so
             // the two stay in step.
             if (flagup == 1) {
-                if (test.posY > 0) {
-                    test.posY -= speed;
-                    test.middleY -= speed;
+                if (mainCharacter.posY > 0) {
+                    mainCharacter.posY -= speed;
+                    mainCharacter.middleY -= speed;
                 }
             }
             if (flagdown == 1) {
                 // The ship moves only while it is inside the limits: top 0, bottom 600 minus its
                 // height, left 3 and right 420.
-                if (test.posY < 600 - test.height) {
-                    test.posY += speed;
-                    test.middleY += speed;
+                if (mainCharacter.posY < 600 - mainCharacter.height) {
+                    mainCharacter.posY += speed;
+                    mainCharacter.middleY += speed;
                 }
             }
             if (flagleft == 1) {
-                if (test.posX > 3) {
-                    test.posX -= speed;
-                    test.middleX -= speed;
+                if (mainCharacter.posX > 3) {
+                    mainCharacter.posX -= speed;
+                    mainCharacter.middleX -= speed;
                 }
             }
             if (flagright == 1) {
-                if (test.posX < 420) {
-                    test.posX = test.posX + speed;
-                    test.middleX += speed;
+                if (mainCharacter.posX < 420) {
+                    mainCharacter.posX = mainCharacter.posX + speed;
+                    mainCharacter.middleX += speed;
                 }
             }
         }
@@ -357,7 +357,7 @@ namespace OOPs {
             }else if(round == 3) {
                 switch (bossSkill) {
                     case 0:
-                        Boss[0].Shattered(CollisionBullets, test);
+                        Boss[0].Shattered(CollisionBullets, mainCharacter);
                         // Round 3 skills use shorter runs: 40 steps for Shattered and 20 for Spike
                         // and Raining.
                         if (Boss[0].count_for_shattered == 40) {
@@ -600,7 +600,7 @@ namespace OOPs {
                 }
             }
             // One skill point is added every five seconds.
-            if (playtime % 5 == 0) test.skillplus();
+            if (playtime % 5 == 0) mainCharacter.skillplus();
             if (playtime % 1 == 0) {
                 // The spawn routine also runs once a second here, but only while the enemycount
                 // timer is enabled.
@@ -635,7 +635,7 @@ namespace OOPs {
                 // skill is running.
                 if (playtime % 2 == 0 && BossTimer.Enabled) {
                     if (!BossSkillTimer.Enabled) Boss[0].Generate_Move_Variables();
-                    Boss[0].Normal_Shoot1(CollisionBullets, test);
+                    Boss[0].Normal_Shoot1(CollisionBullets, mainCharacter);
                 }
                 // Portals follow a 20-second cycle: they are on when playtime % 20 is 0 to 9 and
                 // off when it is 10 to 19. For example, they are on from 40 to 49 and off from 50
@@ -654,14 +654,14 @@ namespace OOPs {
         }
         private void CollisionDetect_Tick(object sender, EventArgs e) {
             // These ship bounds are stored here, before any collision checks in this tick.
-            Maincharacter_left = test.posX;
-            Maincharacter_right = test.posX + test.width;
-            Maincharacter_up = test.posY;
-            Maincharacter_down = test.posY + test.height;
+            Maincharacter_left = mainCharacter.posX;
+            Maincharacter_right = mainCharacter.posX + mainCharacter.width;
+            Maincharacter_up = mainCharacter.posY;
+            Maincharacter_down = mainCharacter.posY + mainCharacter.height;
 
 
             for (int i = 0; i < enemies.Count; i++) {
-                if (enemies[i].Collition(bullets, test)) {
+                if (enemies[i].Collition(bullets, mainCharacter)) {
                     if (enemies[i].isDead()) {
                         // Only drop types below 4 leave a pickup, so the image at index 4 never
                         // comes from an enemy.
@@ -678,7 +678,7 @@ namespace OOPs {
 
 
             for (int i = 0; i < Boss.Count; i++) {
-                Boss[i].Collition(bullets, test);
+                Boss[i].Collition(bullets, mainCharacter);
                 // Boss defeat: the round advances, the next spawn time is set (40 seconds for
                 // round 2, 5 for round 3), and after round 3 the game stops and Form3 opens. The
                 // clock and every list are reset either way.
@@ -710,19 +710,19 @@ namespace OOPs {
                 }
             }
 
-            for (int i = 0; i < test.skill_barrier.Count(); i++) {
-                test.skill_barrier[i].collision(test.skill_barrier, CollisionBullets, bullets, enemies);
+            for (int i = 0; i < mainCharacter.skill_barrier.Count(); i++) {
+                mainCharacter.skill_barrier[i].collision(mainCharacter.skill_barrier, CollisionBullets, bullets, enemies);
             }
 
             for (int i = 0; i < barriers.Count; i++) {
                 barriers[i].collision(barriers, CollisionBullets, bullets, enemies);
             }
 
-            test.Collition(bullets, CollisionBullets, enemies, drops);
+            mainCharacter.Collition(bullets, CollisionBullets, enemies, drops);
 
             // When lives reach zero, the gameplay timers stop and Form2 opens. Timers that keep
             // running, such as BulletTimer, are not stopped here.
-            if (test.Life == 0) {
+            if (mainCharacter.Life == 0) {
                 CollisionDetect.Enabled = false;
                 bkgrTimer.Enabled=false;
                 MoveTimer.Enabled=false;
@@ -730,7 +730,7 @@ namespace OOPs {
                 Form2 f2 = new Form2(this);
                 f2.Show();
             }
-            if (test.isInvincible) {
+            if (mainCharacter.isInvincible) {
                 // Invincibility lasts one Invincible interval of 3000 ms. Its single tick clears
                 // the flag and turns the timer off again.
                 Invincible.Enabled = true;
@@ -786,11 +786,11 @@ namespace OOPs {
         private void portal_Tick(object sender, EventArgs e) {
             // port[0] is read only while portalAvailable is true, which is when a portal exists.
             if (portalAvailable)
-                port[0].collition(enemies, bullets, CollisionBullets, test);
+                port[0].collition(enemies, bullets, CollisionBullets, mainCharacter);
         }
 
         private void Invincible_Tick(object sender, EventArgs e) {
-            test.isInvincible = false;
+            mainCharacter.isInvincible = false;
             Invincible.Enabled = false;
         }
 
@@ -799,7 +799,7 @@ namespace OOPs {
             // tick.
             this.Invalidate();
             for (int i = 0; i < bullets.Count; i++)
-                bullets[i].move(bullets, test);
+                bullets[i].move(bullets, mainCharacter);
             for (int i = 0; i < Boss.Count; i++){
                 Boss[i].Move();
                 // The life bar is updated on every move tick so it follows the boss's health.
@@ -807,7 +807,7 @@ namespace OOPs {
             }
                 
             for (int i = 0; i < CollisionBullets.Count; i++)
-                CollisionBullets[i].move(CollisionBullets, test);
+                CollisionBullets[i].move(CollisionBullets, mainCharacter);
             for (int i = 0; i < enemies.Count; i++)
                 enemies[i].Move();
             for (int i = 0; i < drops.Count; i++)
@@ -846,26 +846,26 @@ namespace OOPs {
             }
             if (e.KeyCode == Keys.Q) {
                 skillQ.Enabled = true;
-                speed = test.speedup(speed);
+                speed = mainCharacter.speedup(speed);
                 sq.Visible = false;
             }
             if (e.KeyCode == Keys.W) {
                 // A barrier is placed only while the W skill count is above zero. It starts at 10
                 // pixels left of and 15 pixels below the ship and lasts 300 paint passes.
-                if (test.GetSkillW() > 0) {
-                    test.impr();
-                    Barrier new_barrier = new Barrier(test.skill_barrier, (test.posX - 10), (test.posY + 15), 40, 40, 0, 0, 0);
+                if (mainCharacter.GetSkillW() > 0) {
+                    mainCharacter.impr();
+                    Barrier new_barrier = new Barrier(mainCharacter.skill_barrier, (mainCharacter.posX - 10), (mainCharacter.posY + 15), 40, 40, 0, 0, 0);
                     new_barrier.setSurviveTime(300);
                 }
                 sw.Visible = false;
             }
             if (e.KeyCode == Keys.E) {
                 se.Visible = false;
-                test.boom(CollisionBullets, enemies,bullets);
+                mainCharacter.boom(CollisionBullets, enemies,bullets);
             }
             if (e.KeyCode == Keys.R) {
                 sr.Visible = false;
-                test.Ult(CollisionBullets, enemies);
+                mainCharacter.Ult(CollisionBullets, enemies);
             }
             if (e.KeyCode == Keys.A) {
                 ShootTimer.Enabled = true;

@@ -11,7 +11,7 @@ namespace OOPs {
         public Form2(Form1 f1) {
             this.f1 = f1;
             InitializeComponent();
-            ResultLabel.Text = "Game over\nScore: " + f1.test.score;
+            ResultLabel.Text = "Game over\nScore: " + f1.mainCharacter.score;
         }
 
         private void Form2_FormClosed(object sender, FormClosedEventArgs e) {

@@ -11,7 +11,7 @@ namespace OOPs {
         public Form3(Form1 f1) {
             this.f1 = f1;
             InitializeComponent();
-            ResultLabel.Text = "All three rounds cleared\nScore: " + f1.test.score;
+            ResultLabel.Text = "All three rounds cleared\nScore: " + f1.mainCharacter.score;
         }
 
         private void Form3_FormClosed(object sender, FormClosedEventArgs e) {

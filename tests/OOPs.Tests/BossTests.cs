@@ -92,7 +92,7 @@ namespace OOPs.Tests {
                 f.Tick("CollisionDetect_Tick");
                 Assert.Equal(499, boss.Hp);
                 Assert.Empty(bullets);
-                Assert.Equal(1, f.test.score);
+                Assert.Equal(1, f.mainCharacter.score);
                 f.Tick("BulletTimer_Tick");
                 Assert.Equal(414, f.Get<PictureBox>("bossLife").Width);
 
@@ -208,8 +208,8 @@ namespace OOPs.Tests {
                 Bullet shot = new Bullet(f.Get<List<Bullet>>("bullets"), p.posX2 + 10, p.posY2 + 10, 10, -Math.PI / 2, 1, 0, 0);
                 Bullet orbit = new Bullet(f.Get<List<Bullet>>("CollisionBullets"), p.posX1 + 12, p.posY1 + 12, 100, 0, 1, 3, 0);
                 double orbitCentreX = orbit.spawn_spotX;
-                f.test.posX = p.posX2 + 5;
-                f.test.posY = p.posY2 + 5;
+                f.mainCharacter.posX = p.posX2 + 5;
+                f.mainCharacter.posY = p.posY2 + 5;
 
                 f.Tick("portal_Tick");
                 // The enemy moves right: it leaves the other end on its right side.
@@ -222,12 +222,12 @@ namespace OOPs.Tests {
                 Assert.False(Over(orbit, p.posX1, p.posY1) || Over(orbit, p.posX2, p.posY2));
                 Assert.Equal(orbitCentreX + orbit.posX - (p.posX1 + 12), orbit.spawn_spotX, 6);
                 // The ship comes out just below the first end.
-                Assert.Equal(p.posX1 + 5, f.test.posX);
-                Assert.Equal(p.posY1 + 40, f.test.posY);
+                Assert.Equal(p.posX1 + 5, f.mainCharacter.posX);
+                Assert.Equal(p.posY1 + 40, f.mainCharacter.posY);
 
-                double[] before = { enemy.posX, shot.posX, shot.posY, f.test.posX, f.test.posY };
+                double[] before = { enemy.posX, shot.posX, shot.posY, f.mainCharacter.posX, f.mainCharacter.posY };
                 f.Tick("portal_Tick");
-                Assert.Equal(before, new[] { enemy.posX, shot.posX, shot.posY, f.test.posX, f.test.posY });
+                Assert.Equal(before, new[] { enemy.posX, shot.posX, shot.posY, f.mainCharacter.posX, f.mainCharacter.posY });
             }
         }
     }

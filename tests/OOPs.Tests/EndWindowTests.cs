@@ -16,12 +16,12 @@ namespace OOPs.Tests {
         public void LosingTheLastLifeOpensTheGameOverWindowWithTheScore() {
             using (Form1 f = Game.Open()) {
                 f.Press(Keys.Up);
-                f.test.getScore(42);
-                f.test.Life = 1;
-                new Bullet(f.Get<List<Bullet>>("CollisionBullets"), f.test.posX, f.test.posY, 0, 0, 1, 0, 0);
+                f.mainCharacter.getScore(42);
+                f.mainCharacter.Life = 1;
+                new Bullet(f.Get<List<Bullet>>("CollisionBullets"), f.mainCharacter.posX, f.mainCharacter.posY, 0, 0, 1, 0, 0);
                 f.Tick("CollisionDetect_Tick");
 
-                Assert.Equal(0, f.test.Life);
+                Assert.Equal(0, f.mainCharacter.Life);
                 StopsTheGame(f);
                 Form2 window = Assert.Single(Application.OpenForms.OfType<Form2>());
                 Assert.Contains("42", window.Controls[0].Text);
@@ -37,7 +37,7 @@ namespace OOPs.Tests {
                 f.bossSpawnTime = 1;
                 f.Press(Keys.Up);
                 f.Tick("GameTimer_Tick");
-                f.test.getScore(7);
+                f.mainCharacter.getScore(7);
                 f.Get<List<Boss>>("Boss")[0].Hp = -1;
                 f.Tick("CollisionDetect_Tick");
 

@@ -9,19 +9,19 @@ namespace OOPs.Tests {
         [Fact]
         public void ArrowKeysMoveTheShipUpToTheFieldLimits() {
             using (Form1 f = Game.Open()) {
-                double startX = f.test.posX;
+                double startX = f.mainCharacter.posX;
                 f.Press(Keys.Left);
                 f.Tick("MoveTimer_Tick");
-                Assert.Equal(startX - f.speed, f.test.posX);
+                Assert.Equal(startX - f.speed, f.mainCharacter.posX);
                 f.Tick("MoveTimer_Tick", 200);
-                Assert.InRange(f.test.posX, 3 - f.speed, 3);
-                Assert.Equal(f.test.posX + f.test.width / 2, f.test.middleX);
+                Assert.InRange(f.mainCharacter.posX, 3 - f.speed, 3);
+                Assert.Equal(f.mainCharacter.posX + f.mainCharacter.width / 2, f.mainCharacter.middleX);
 
                 f.Release(Keys.Left);
                 Assert.False(f.On("MoveTimer"));
                 f.Press(Keys.Down);
                 f.Tick("MoveTimer_Tick", 200);
-                Assert.InRange(f.test.posY, 600 - f.test.height, 600 - f.test.height + f.speed);
+                Assert.InRange(f.mainCharacter.posY, 600 - f.mainCharacter.height, 600 - f.mainCharacter.height + f.speed);
             }
         }
 
@@ -33,12 +33,12 @@ namespace OOPs.Tests {
                 Assert.True(f.On("ShootTimer"));
                 f.Tick("ShootTimerTick");
                 Bullet shot = Assert.Single(bullets);
-                Assert.True(shot.posY < f.test.posY);
+                Assert.True(shot.posY < f.mainCharacter.posY);
                 double y = shot.posY;
                 f.Tick("BulletTimer_Tick");
                 Assert.Equal(y - 10, shot.posY, 6);
 
-                f.test.power = 3;
+                f.mainCharacter.power = 3;
                 f.Tick("ShootTimerTick");
                 Assert.Equal(4, bullets.Count);
                 Assert.Equal(new[] { 10.0, 10.0 }, new[] { bullets[2].posX - bullets[1].posX, bullets[3].posX - bullets[2].posX });
@@ -66,14 +66,14 @@ namespace OOPs.Tests {
                 Assert.Equal(new[] { tough }, enemies);
                 Assert.Equal(1, tough.enemy_hp);
                 Assert.Equal(1, Assert.Single(drops).drop_type);
-                Assert.Equal(3, f.test.score);
+                Assert.Equal(3, f.mainCharacter.score);
                 Assert.True(f.ShowsDigit(f.score[0], 3));
                 Assert.True(f.ShowsDigit(f.score[1], 0));
             }
         }
 
         static void PickUp(Form1 f, int type) {
-            new Drop(f.Get<List<Drop>>("drops"), f.test.posX, f.test.posY, 50, 50, 5, type);
+            new Drop(f.Get<List<Drop>>("drops"), f.mainCharacter.posX, f.mainCharacter.posY, 50, 50, 5, type);
             f.Tick("CollisionDetect_Tick");
             Assert.Empty(f.Get<List<Drop>>("drops"));
         }
@@ -83,15 +83,15 @@ namespace OOPs.Tests {
             using (Form1 f = Game.Open()) {
                 List<Bullet> bullets = f.Get<List<Bullet>>("bullets");
                 PickUp(f, 0);
-                Assert.Equal(10, f.test.score);
+                Assert.Equal(10, f.mainCharacter.score);
                 Assert.True(f.ShowsDigit(f.score[1], 1));
 
                 // F, G and V drop their pickups at (50, 50).
-                f.test.posX = 60;
-                f.test.posY = 60;
+                f.mainCharacter.posX = 60;
+                f.mainCharacter.posY = 60;
                 f.Press(Keys.F);
                 f.Tick("CollisionDetect_Tick");
-                Assert.Equal(2, f.test.power);
+                Assert.Equal(2, f.mainCharacter.power);
                 Assert.True(f.p2.Visible);
 
                 f.Press(Keys.G);
@@ -100,14 +100,14 @@ namespace OOPs.Tests {
                 Assert.Equal(24, bullets.Select(b => b.move_angle).Distinct().Count());
 
                 PickUp(f, 4);
-                Assert.Equal(4, f.test.Life);
+                Assert.Equal(4, f.mainCharacter.Life);
                 Assert.True(f.l4.Visible);
 
                 // The random pickup does exactly one of the other four.
                 f.Press(Keys.V);
                 f.Tick("CollisionDetect_Tick");
-                int effects = (f.test.score == 20 ? 1 : 0) + (f.test.power == 3 ? 1 : 0)
-                    + (bullets.Count == 48 ? 1 : 0) + (f.test.Life == 5 ? 1 : 0);
+                int effects = (f.mainCharacter.score == 20 ? 1 : 0) + (f.mainCharacter.power == 3 ? 1 : 0)
+                    + (bullets.Count == 48 ? 1 : 0) + (f.mainCharacter.Life == 5 ? 1 : 0);
                 Assert.Equal(1, effects);
             }
         }
@@ -119,8 +119,8 @@ namespace OOPs.Tests {
                     PickUp(f, 1);
                     PickUp(f, 4);
                 }
-                Assert.Equal(5, f.test.power);
-                Assert.Equal(5, f.test.Life);
+                Assert.Equal(5, f.mainCharacter.power);
+                Assert.Equal(5, f.mainCharacter.Life);
                 Assert.True(f.l5.Visible && f.p5.Visible);
             }
         }
@@ -130,26 +130,26 @@ namespace OOPs.Tests {
             using (Form1 f = Game.Open()) {
                 List<Bullet> enemyBullets = f.Get<List<Bullet>>("CollisionBullets");
                 List<Enemy> enemies = f.Get<List<Enemy>>("enemies");
-                new Bullet(enemyBullets, f.test.posX, f.test.posY, 0, 0, 1, 0, 0);
-                new Bullet(enemyBullets, f.test.posX + 5, f.test.posY, 0, 0, 1, 0, 0);
+                new Bullet(enemyBullets, f.mainCharacter.posX, f.mainCharacter.posY, 0, 0, 1, 0, 0);
+                new Bullet(enemyBullets, f.mainCharacter.posX + 5, f.mainCharacter.posY, 0, 0, 1, 0, 0);
                 f.Tick("CollisionDetect_Tick");
-                Assert.Equal(2, f.test.Life);
-                Assert.True(f.test.isInvincible);
+                Assert.Equal(2, f.mainCharacter.Life);
+                Assert.True(f.mainCharacter.isInvincible);
                 Assert.True(f.Invincible.Enabled);
                 Assert.False(f.l3.Visible);
 
-                new Enemy(enemies, f.test.posX, f.test.posY, 40, 40, 0, 0, 5);
+                new Enemy(enemies, f.mainCharacter.posX, f.mainCharacter.posY, 40, 40, 0, 0, 5);
                 f.Tick("CollisionDetect_Tick");
-                Assert.Equal(2, f.test.Life);
+                Assert.Equal(2, f.mainCharacter.Life);
 
                 // While invincible, what touches the ship stays and costs nothing.
                 Assert.Single(enemyBullets);
                 Assert.Single(enemies);
 
                 f.Tick("Invincible_Tick");
-                Assert.False(f.test.isInvincible);
+                Assert.False(f.mainCharacter.isInvincible);
                 f.Tick("CollisionDetect_Tick");
-                Assert.Equal(1, f.test.Life);
+                Assert.Equal(1, f.mainCharacter.Life);
             }
         }
 
@@ -173,7 +173,7 @@ namespace OOPs.Tests {
             using (Form1 f = Game.Open()) {
                 f.Press(Keys.W);
                 f.Press(Keys.W);
-                Barrier barrier = Assert.Single(f.test.skill_barrier);
+                Barrier barrier = Assert.Single(f.mainCharacter.skill_barrier);
                 Assert.False(f.sw.Visible);
 
                 List<Bullet> enemyBullets = f.Get<List<Bullet>>("CollisionBullets");
@@ -189,19 +189,19 @@ namespace OOPs.Tests {
                 List<Enemy> enemies = f.Get<List<Enemy>>("enemies");
                 List<Bullet> enemyBullets = f.Get<List<Bullet>>("CollisionBullets");
                 List<Bullet> bullets = f.Get<List<Bullet>>("bullets");
-                Enemy near = new Enemy(enemies, f.test.posX + 100, f.test.posY, 40, 40, 0, 0, 5);
-                Enemy far = new Enemy(enemies, f.test.posX + 200, f.test.posY, 40, 40, 0, 0, 5);
-                Bullet nearBullet = new Bullet(enemyBullets, f.test.posX, f.test.posY - 130, 0, 0, 1, 0, 0);
-                Bullet farBullet = new Bullet(enemyBullets, f.test.posX, f.test.posY - 180, 0, 0, 1, 0, 0);
+                Enemy near = new Enemy(enemies, f.mainCharacter.posX + 100, f.mainCharacter.posY, 40, 40, 0, 0, 5);
+                Enemy far = new Enemy(enemies, f.mainCharacter.posX + 200, f.mainCharacter.posY, 40, 40, 0, 0, 5);
+                Bullet nearBullet = new Bullet(enemyBullets, f.mainCharacter.posX, f.mainCharacter.posY - 130, 0, 0, 1, 0, 0);
+                Bullet farBullet = new Bullet(enemyBullets, f.mainCharacter.posX, f.mainCharacter.posY - 180, 0, 0, 1, 0, 0);
 
                 f.Press(Keys.E);
                 Assert.Equal(new[] { far }, enemies);
                 Assert.Equal(new[] { farBullet }, enemyBullets);
                 Assert.Equal(24, bullets.Count);
-                Assert.Equal(f.hitPoint, f.test.score);
+                Assert.Equal(f.hitPoint, f.mainCharacter.score);
                 Assert.False(f.se.Visible);
 
-                near = new Enemy(enemies, f.test.posX, f.test.posY - 60, 40, 40, 0, 0, 5);
+                near = new Enemy(enemies, f.mainCharacter.posX, f.mainCharacter.posY - 60, 40, 40, 0, 0, 5);
                 f.Press(Keys.E);
                 Assert.Contains(near, enemies);
                 Assert.Equal(24, bullets.Count);
@@ -221,7 +221,7 @@ namespace OOPs.Tests {
                 f.Press(Keys.R);
                 Assert.Empty(enemies);
                 Assert.Empty(enemyBullets);
-                Assert.Equal(count * f.hitPoint, f.test.score);
+                Assert.Equal(count * f.hitPoint, f.mainCharacter.score);
 
                 f.Press(Keys.Z);
                 f.Press(Keys.R);

@@ -10,8 +10,8 @@ namespace OOPs.Tests {
         public void NewGameShowsScoreDigitsAndShipOnTheField() {
             using (Form1 f = Game.Open()) {
                 Assert.All(f.score, box => Assert.True(f.ShowsDigit(box, 0)));
-                Assert.InRange(f.test.posX, 3, 420);
-                Assert.InRange(f.test.posY, 0, 600 - f.test.height);
+                Assert.InRange(f.mainCharacter.posX, 3, 420);
+                Assert.InRange(f.mainCharacter.posY, 0, 600 - f.mainCharacter.height);
                 Assert.True(f.l3.Visible);
                 Assert.False(f.l4.Visible);
                 Assert.True(f.p1.Visible);

@@ -853,7 +853,7 @@ namespace OOPs {
                 // A barrier is placed only while the W skill count is above zero. It starts at 10
                 // pixels left of and 15 pixels below the ship and lasts 300 paint passes.
                 if (mainCharacter.GetSkillW() > 0) {
-                    mainCharacter.impr();
+                    mainCharacter.UseSkillW();
                     Barrier new_barrier = new Barrier(mainCharacter.skill_barrier, (mainCharacter.posX - 10), (mainCharacter.posY + 15), 40, 40, 0, 0, 0);
                     new_barrier.setSurviveTime(300);
                 }

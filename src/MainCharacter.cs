@@ -168,7 +168,7 @@ namespace OOPs
         {
             return skillW;
         }
-        public void impr()
+        public void UseSkillW()
         {
             skillW--;
         }

@@ -50,7 +50,7 @@ namespace OOPs
         {
             // The bullet spawns 30 px from the barrier's centre along shoot_angle (radians), so it
             // starts clear of the barrier.
-            Bullet tmp = new Bullet(enemy_bullets, this.middleX + 30*Math.Cos(shoot_angle), this.middleY + 30*Math.Sin(shoot_angle), bullet_speed, shoot_angle, 1, this.shoot_type,this.bulletColor);
+            new Bullet(enemy_bullets, this.middleX + 30*Math.Cos(shoot_angle), this.middleY + 30*Math.Sin(shoot_angle), bullet_speed, shoot_angle, 1, this.shoot_type,this.bulletColor);
             // Resetting the counter restarts the interval; without it the equality test in the
             // tick loops would never match again.
             this.shoot_count = 0;

@@ -78,13 +78,13 @@ namespace OOPs
         }
         public void Advance_shoot1(List<Bullet> enemy_bullets)
         {
-            Bullet bullet1 = new Bullet(tmplist, middleX, middleY, 5, 0, 1, 5,1);//Center
+            new Bullet(tmplist, middleX, middleY, 5, 0, 1, 5,1);//Center
             enemy_bullets.AddRange(tmplist);
             tmplist.Clear();
         }
         public void Advance_shoot2(List<Bullet> enemy_bullets)
         {
-            Bullet bullet2 = new Bullet(tmplist, middleX, middleY, 5, 0, 1, 3,1);
+            new Bullet(tmplist, middleX, middleY, 5, 0, 1, 3,1);
             enemy_bullets.AddRange(tmplist);
             tmplist.Clear();
         }
@@ -96,7 +96,7 @@ namespace OOPs
             double angle = LockOnMainCharacter(Main);
             for (int i = 0; i < 5; i++)
             {
-                Bullet bullet = new Bullet(tmplist, posX - 20 + 10 * i, posY, speed, angle, 1, 0,0);
+                new Bullet(tmplist, posX - 20 + 10 * i, posY, speed, angle, 1, 0,0);
             }
             // Patterns build bullets in tmplist first, then hand them over in one batch and clear
             // it, so tmplist is empty between calls.
@@ -111,7 +111,7 @@ namespace OOPs
                 // The spin angle advances 2° per bullet, 12° per call in total. The six arms stay
                 // 60° apart.
                 angle_for_sun += 2 * Math.PI / 180;
-                Bullet bullet1 = new Bullet(tmplist, middleX, middleY, 3, angle_for_sun + (2 * Math.PI / 6) * i,1, 0,i%2);
+                new Bullet(tmplist, middleX, middleY, 3, angle_for_sun + (2 * Math.PI / 6) * i,1, 0,i%2);
             }
             // Every 50th call adds a 24-bullet ring plus a 24-bullet backward ring.
             if ((count_for_sun % 50) == 0)
@@ -135,7 +135,7 @@ namespace OOPs
             {
                 // Fires on even ticks only. Each shot's direction rotates by -36° per tick count.
                 double tmp_theta = -(Math.PI / 5) * count_for_star;
-                Bullet test = new Bullet(tmplist, middleX, middleY, 5, tmp_theta, 1, 11,1);
+                new Bullet(tmplist, middleX, middleY, 5, tmp_theta, 1, 11,1);
             }
             enemy_bullets.AddRange(tmplist);
             tmplist.Clear();
@@ -148,7 +148,7 @@ namespace OOPs
             for(int i = 0; i < 5; i++)
             {
                 // Left column at x=0, y=80,180,…,480, firing right (angle 0).
-                Barrier barr0 = new Barrier(barrierlist, 0, 80 + 100 * i, 40, 40, 0, 0, 0);
+                new Barrier(barrierlist, 0, 80 + 100 * i, 40, 40, 0, 0, 0);
                 barrierlist[i].setShootInterval(1);
                 barrierlist[i].setSurviveTime(500);
                 barrierlist[i].setShootAngle(0);
@@ -160,7 +160,7 @@ namespace OOPs
             for (int i = 0; i < 4; i++)
             {
                 // Top row at y=0, x=80,180,280,380, firing down (π/2).
-                Barrier barr1 = new Barrier(barrierlist, 80 + 100 * i, 0, 40, 40, 0, 0, 0);
+                new Barrier(barrierlist, 80 + 100 * i, 0, 40, 40, 0, 0, 0);
                 barrierlist[i].setShootInterval(1);
                 barrierlist[i].setSurviveTime(500);
                 barrierlist[i].setShootAngle(Math.PI/2);
@@ -190,7 +190,7 @@ namespace OOPs
             int tmpY = rnd.Next(200, 400);
             // Two barriers at random points with x in [100,350) and y in [200,400). They ignore
             // enemy bullets.
-            Barrier barr0 = new Barrier(barrierlist, tmpX, tmpY, 40, 40, 0, 0, 4);
+            new Barrier(barrierlist, tmpX, tmpY, 40, 40, 0, 0, 4);
             barrierlist[0].setShootInterval(1);
             barrierlist[0].setShootAngle(0);
             barrierlist[0].setSurviveTime(500);
@@ -200,7 +200,7 @@ namespace OOPs
                 
             tmpX = rnd.Next(100, 350);
             tmpY = rnd.Next(200, 400);
-            Barrier barr1 = new Barrier(barrierlist, tmpX, tmpY, 40, 40, 0, 0, 4);
+            new Barrier(barrierlist, tmpX, tmpY, 40, 40, 0, 0, 4);
             barrierlist[1].setShootInterval(1);
             barrierlist[1].setShootAngle(0);
             barrierlist[1].setSurviveTime(500);
@@ -236,13 +236,13 @@ namespace OOPs
             // One falling bullet per call, at x in [100,350) near the top edge.
             double X = rnd.Next(100, 350);
             double Y = rnd.Next(0, 20);
-            Bullet bullet = new Bullet(enemy_bullets, X, Y, 3, Math.PI/2, 1, 9,0);
+            new Bullet(enemy_bullets, X, Y, 3, Math.PI/2, 1, 9,0);
         }
         public void Spike(List<Bullet> enemy_bullets)
         {
             count_for_spike++;
-            Bullet SpikeR = new Bullet(enemy_bullets, middleX,middleY, 3, 0, 1, 12,0);
-            Bullet SpikeL = new Bullet(enemy_bullets, middleX, middleY, 3, Math.PI, 1, 12,1);
+            new Bullet(enemy_bullets, middleX,middleY, 3, 0, 1, 12,0);
+            new Bullet(enemy_bullets, middleX, middleY, 3, Math.PI, 1, 12,1);
         }
         public void Shattered(List<Bullet> enemy_bullets, MainCharacter main)
         {
@@ -253,7 +253,7 @@ namespace OOPs
             int tmpX = rnd.Next(0, 400);
             int tmpY = rnd.Next(0, 600);
             
-            Bullet bullet = new Bullet(enemy_bullets, tmpX, tmpY, 10, 0, 1, 13,1);
+            new Bullet(enemy_bullets, tmpX, tmpY, 10, 0, 1, 13,1);
         }
         public double LockOnMainCharacter(MainCharacter main)
         {
@@ -268,7 +268,7 @@ namespace OOPs
                 // The step is π/(n/2) with integer division. For n=24 that is π/12, or 15° between
                 // bullets.
                 double theta = (Math.PI / (number_of_bullets / 2)) * i;
-                Bullet bullet3 = new Bullet(tmplist, middleX, middleY, speed, theta, 1, 0,1);
+                new Bullet(tmplist, middleX, middleY, speed, theta, 1, 0,1);
             }
         }
         void Shoot_Backward_Bullets(int number_of_bullets, double speed)
@@ -276,7 +276,7 @@ namespace OOPs
             for (int i = 0; i < number_of_bullets; i++)
             {
                 double theta = (Math.PI / (number_of_bullets / 2)) * i;
-                Bullet bullet4 = new Bullet(tmplist, middleX, middleY, speed, theta, 1, 6,0);//Backward
+                new Bullet(tmplist, middleX, middleY, speed, theta, 1, 6,0);//Backward
 
             }
         }
@@ -287,7 +287,7 @@ namespace OOPs
                 double theta = (Math.PI / (number_of_bullets / 2)) * i;
                 // Speed is scaled by sqrt((16cos²θ+9sin²θ)/5). Along x that is about 1.79×speed,
                 // along y about 1.34×speed, giving an elliptical spread.
-                Bullet bullet5 = new Bullet(tmplist, posX, posY, Math.Abs(speed * (Math.Sqrt(((16 * Math.Cos(theta) * Math.Cos(theta)) + (9 * Math.Sin(theta) * Math.Sin(theta))) / 5))), theta, 1, 0,0);
+                new Bullet(tmplist, posX, posY, Math.Abs(speed * (Math.Sqrt(((16 * Math.Cos(theta) * Math.Cos(theta)) + (9 * Math.Sin(theta) * Math.Sin(theta))) / 5))), theta, 1, 0,0);
 
             }
         }

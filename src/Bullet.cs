@@ -73,7 +73,7 @@ namespace OOPs
                 // a multiple of 6.
                 if (theta % 6 == 0)
                 {
-                    Bullet tmpBullet = new Bullet(bullets, posX, posY, 2, (theta * Math.PI / 180), 3, 10,0);
+                    new Bullet(bullets, posX, posY, 2, (theta * Math.PI / 180), 3, 10,0);
                 }
             }
             else if (shoot_type == 5)
@@ -90,7 +90,7 @@ namespace OOPs
                 else
                 {
                     action_count = 0;
-                    Bullet tmpBullet = new Bullet(bullets, posX, posY, 2, theta * Math.PI / 180, 1, 10,1);
+                    new Bullet(bullets, posX, posY, 2, theta * Math.PI / 180, 1, 10,1);
                 }
 
             }
@@ -175,7 +175,7 @@ namespace OOPs
                         double angle = Math.Atan(0.25 * (Math.Sin(theta) / Math.Cos(theta)));
                         if (i < 12)
                             angle += Math.PI;
-                        Bullet bullet5 = new Bullet(bullets, posX, posY, R, angle, 1, 0,0);
+                        new Bullet(bullets, posX, posY, R, angle, 1, 0,0);
 
                     }
                     action_count = 0;
@@ -207,7 +207,7 @@ namespace OOPs
                     for (int i = 0; i < 10; i++)
                     {
                         double angle = (Math.PI / 5) * i;
-                        Bullet tmpBullet = new Bullet(bullets, posX, posY, 5, angle, 1, 0,0);
+                        new Bullet(bullets, posX, posY, 5, angle, 1, 0,0);
                     }
                     action_count = 0;
                     bullets.Remove(this);

@@ -56,7 +56,7 @@ namespace OOPs
         }
         void Shoot(List<Bullet> enemy_bullets)
         {
-            Bullet bullet1 = new Bullet(enemy_bullets, posX, posY, 5, Math.PI / 2, 1, shoot_type,0);
+            new Bullet(enemy_bullets, posX, posY, 5, Math.PI / 2, 1, shoot_type,0);
         }
         /// <summary>
         /// At most one bullet hits per call. The return value reports whether a hit happened.

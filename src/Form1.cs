@@ -279,19 +279,19 @@ namespace OOPs {
             // gencount counts calls, so a fixed pair of enemies comes every fifth call and a
             // single one every third call.
             if (gencount % 3 == 0) {
-                Enemy new_enemy = new Enemy(enemies, 0, 100, 40, 40, 1, 0, color2);
+                new Enemy(enemies, 0, 100, 40, 40, 1, 0, color2);
             }
             if (gencount % 5 == 0) {
-                Enemy new_enemy1 = new Enemy(enemies, 200, 0, 40, 40, 2, 1.75, color2);
-                Enemy new_enemy2 = new Enemy(enemies, 400, 0, 40, 40, 1, 1.75, color2);
+                new Enemy(enemies, 200, 0, 40, 40, 2, 1.75, color2);
+                new Enemy(enemies, 400, 0, 40, 40, 1, 1.75, color2);
             }
             // gencount % 1 is always 0, so this block runs on every call and adds three enemies
             // that enter from the left, top and right.
             if (gencount % 1 == 0) {
-                Enemy new_enemy = new Enemy(enemies, rd.Next(-60, 0), rd.Next(0, 400), 40, 40, color, rd.Next(5, 7), 3);
-                Enemy new_enemy2 =new Enemy(enemies, rd.Next(0, 800), rd.Next(-60, 0), 40, 40, color, rd.Next(1, 4), 3);
+                new Enemy(enemies, rd.Next(-60, 0), rd.Next(0, 400), 40, 40, color, rd.Next(5, 7), 3);
+                new Enemy(enemies, rd.Next(0, 800), rd.Next(-60, 0), 40, 40, color, rd.Next(1, 4), 3);
                 // The negated color value is passed for the enemy that enters from the right edge.
-                Enemy new_enemy3 = new Enemy(enemies, rd.Next(800, 860), rd.Next(0, 400), 40, 40, -color, rd.Next(3, 5), 3);
+                new Enemy(enemies, rd.Next(800, 860), rd.Next(0, 400), 40, 40, -color, rd.Next(3, 5), 3);
             }
         }
 
@@ -464,48 +464,48 @@ namespace OOPs {
                     // Random.Next leaves out its upper bound, so this gives 3 or 4 enemies.
                     k = ran.Next(3, 5);
                     for (int i = 0; i < k; i++) {
-                        Enemy enemynew = new Enemy(enemies, ran.Next(50, 400), 0, 40, 40, 1, Math.PI / 2, 5);
+                        new Enemy(enemies, ran.Next(50, 400), 0, 40, 40, 1, Math.PI / 2, 5);
                     }
                     break;
 
                     case 11:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew6 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
                     break;
 
                     case 12:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew7 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
                     break;
 
                     case 13:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew8 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
                     break;
 
                     case 14:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew9 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
                     break;
 
                     case 15:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew10 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, 1, 0, 5); }
                     break;
 
                     case 16:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew11 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                     break;
 
                     case 17:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew12 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                     break;
 
                     case 18:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew13 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                     break;
 
                     case 19:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew14 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                     break;
 
                     case 20:
-                    for (int l = 0; l < 1; l++) { Enemy enemynew15 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                    for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                     break;
 
                     case 21:
@@ -513,14 +513,14 @@ namespace OOPs {
                     for (int i = 0; i < k; i++) {
                         // The angle is chosen in whole degrees from 270 to 359 and converted to
                         // radians.
-                        Enemy enemynew16 = new Enemy(enemies, -40, ran.Next(200, 400), 40, 40, ran.Next(1, 3), ran.Next(270, 360) * (Math.PI / 180), 5);
+                        new Enemy(enemies, -40, ran.Next(200, 400), 40, 40, ran.Next(1, 3), ran.Next(270, 360) * (Math.PI / 180), 5);
                     }
                     break;
 
                     case 25:
                     k = ran.Next(3, 5);
                     for (int i = 0; i < k; i++) {
-                        Enemy enemynew16 = new Enemy(enemies, 490, ran.Next(200, 400), 40, 40, ran.Next(1, 3), ran.Next(180, 270) * (Math.PI / 180), 5);
+                        new Enemy(enemies, 490, ran.Next(200, 400), 40, 40, ran.Next(1, 3), ran.Next(180, 270) * (Math.PI / 180), 5);
                     }
                     break;
                 }
@@ -533,68 +533,68 @@ namespace OOPs {
                     case 1:
                         k = ran.Next(5, 10);
                         for (int i = 0; i < k; i++) {
-                            Enemy enemynew = new Enemy(enemies, ran.Next(50, 400), 0, 40, 40, 1, Math.PI / 2, ran.Next(5, 10));
+                            new Enemy(enemies, ran.Next(50, 400), 0, 40, 40, 1, Math.PI / 2, ran.Next(5, 10));
                         }
                         break;
 
                     case 11:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew6 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
                         break;
 
                     case 12:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew7 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
                         break;
 
                     case 13:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew8 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
                         break;
 
                     case 14:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew9 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
                         break;
 
                     case 15:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew10 = new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, -40, ran.Next(50, 400), 40, 40, ran.Next(1, 5), 0, ran.Next(5, 10)); }
                         break;
 
                     case 16:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew11 = new Enemy(enemies, 450, ran.Next(200, 400), 40, 40, 1, -Math.PI, ran.Next(5, 10)); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(200, 400), 40, 40, 1, -Math.PI, ran.Next(5, 10)); }
                         break;
 
                     case 17:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew12 = new Enemy(enemies, 450, ran.Next(200, 400), 40, 40, 1, -Math.PI, 5); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(200, 400), 40, 40, 1, -Math.PI, 5); }
                         break;
 
                     case 18:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew13 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                         break;
 
                     case 19:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew14 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                         break;
 
                     case 20:
-                        for (int l = 0; l < 1; l++) { Enemy enemynew15 = new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
+                        for (int l = 0; l < 1; l++) { new Enemy(enemies, 450, ran.Next(50, 400), 40, 40, 1, -Math.PI, 5); }
                         break;
 
                     case 21:
                         k = ran.Next(5, 10);
                         for (int i = 0; i < k; i++) {
-                            Enemy enemynew16 = new Enemy(enemies, -40, ran.Next(200, 400), 40, 40, 1, ran.Next(270, 360) * Math.PI / 180, 5);
+                            new Enemy(enemies, -40, ran.Next(200, 400), 40, 40, 1, ran.Next(270, 360) * Math.PI / 180, 5);
                         }
                         break;
 
                     case 26:
                         k = ran.Next(3, 5);
                         for (int i = 0; i < k; i++) {
-                            Enemy enemynew16 = new Enemy(enemies, 490, ran.Next(200, 400), 40, 40, 1, ran.Next(180, 270) * Math.PI / 180, 5);
+                            new Enemy(enemies, 490, ran.Next(200, 400), 40, 40, 1, ran.Next(180, 270) * Math.PI / 180, 5);
                         }
                         break;
 
                     case 30:
                         k = ran.Next(3, 5);
                         for (int i = 0; i < k; i++) {
-                            Enemy enemynew16 = new Enemy(enemies, ran.Next(0, 450), -40, 40, 40, ran.Next(3, 5), (1) * Math.PI / 180, 5);
+                            new Enemy(enemies, ran.Next(0, 450), -40, 40, 40, ran.Next(3, 5), (1) * Math.PI / 180, 5);
                         }
                         break;
                 }
@@ -643,7 +643,7 @@ namespace OOPs {
                 if (playtime % 20 < 10) {
                     portalAvailable = true;
                     if (port.Count == 0) {
-                        Portal poigrt = new Portal(port);
+                        new Portal(port);
                     }
                 } else {
                     portalAvailable = false;
@@ -666,7 +666,7 @@ namespace OOPs {
                         // Only drop types below 4 leave a pickup, so the image at index 4 never
                         // comes from an enemy.
                         if (enemies[i].drop_type < 4) {
-                            Drop new_drop = new Drop(drops, enemies[i].posX, enemies[i].posY, 50, 50, 5, enemies[i].drop_type);
+                            new Drop(drops, enemies[i].posX, enemies[i].posY, 50, 50, 5, enemies[i].drop_type);
                         }
                         enemies.RemoveAt(i);
                         i--;
@@ -877,13 +877,13 @@ namespace OOPs {
                 enemycount_Tick(sender, e);
             }
             if (e.KeyCode == Keys.V) {
-                Drop new_drop = new Drop(drops, 50, 50, 50, 50, 10, 2);
+                new Drop(drops, 50, 50, 50, 50, 10, 2);
             }
             if (e.KeyCode == Keys.F) {
-                Drop new_drop = new Drop(drops, 50, 50, 50, 50, 10, 1);
+                new Drop(drops, 50, 50, 50, 50, 10, 1);
             }
             if (e.KeyCode == Keys.G) {
-                Drop new_drop = new Drop(drops, 50, 50, 50, 50, 10, 3);
+                new Drop(drops, 50, 50, 50, 50, 10, 3);
             }
         }
 

@@ -64,7 +64,7 @@ namespace OOPs
             // power bullets side by side, 10 px apart, centred on the ship's top.
             for (int i = 0; i < power; i++)
             {
-                Bullet bullet = new Bullet(bullets, middleX - 8 + 10 * i - 5 * (power - 1), posY - 16, 10, -Math.PI / 2, 1, 0, 0);
+                new Bullet(bullets, middleX - 8 + 10 * i - 5 * (power - 1), posY - 16, 10, -Math.PI / 2, 1, 0, 0);
             }
         }
         bool Touches(Flying_objects o)
@@ -141,7 +141,7 @@ namespace OOPs
             // 24 player bullets from the ship's middle, 15° apart.
             for (int i = 0; i < 24; i++)
             {
-                Bullet bullet = new Bullet(bullets, middleX - 8, middleY - 8, 10, (Math.PI / 12) * i, 1, 0, 0);
+                new Bullet(bullets, middleX - 8, middleY - 8, 10, (Math.PI / 12) * i, 1, 0, 0);
             }
         }
         /// <summary>

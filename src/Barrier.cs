@@ -124,7 +124,6 @@ namespace OOPs
         /// </summary>
         public void explode(List<Barrier> barrierlist, double theta, int fractions, double speed)//炸開
         {
-            double tmp = theta;
             for (int i=0;i<fractions;i++)
             {
                 // The constructor adds the child to barrierlist, so the caller's list grows during

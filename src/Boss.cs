@@ -60,7 +60,7 @@ namespace OOPs
         {
             Random rnd = new Random();
             move_times = rnd.Next(4);
-            move_angle = (Math.PI * (int)rnd.Next(0, 360)) / 180;//Angle of move
+            move_angle = (Math.PI * rnd.Next(0, 360)) / 180;//Angle of move
             move_speed = 5;           
         }
         public void Move()
@@ -257,8 +257,7 @@ namespace OOPs
         }
         public double LockOnMainCharacter(MainCharacter main)
         {
-            double angle = Math.Atan2(Convert.ToDouble(main.posY - posY), Convert.ToDouble(main.posX - posX));
-            return angle;
+            return Math.Atan2(main.posY - posY, main.posX - posX);
         }
 
         void Shoot_Circle_Bullets(int number_of_bullets, double speed)
@@ -307,8 +306,7 @@ namespace OOPs
         public double HpPercentage()
         {
             // The ratio is taken in double, so it can exceed the range [0,1] if Hp goes negative.
-            double HpRate = Convert.ToDouble(Hp) / Convert.ToDouble(MaxHp);
-            return HpRate;
+            return Convert.ToDouble(Hp) / Convert.ToDouble(MaxHp);
         }
         public void Damaged(int damage)
         {

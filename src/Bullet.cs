@@ -157,8 +157,7 @@ namespace OOPs
                 if (action_time == 20)
                 {
                     Random rnd = new Random();
-                    int tmpaction = rnd.Next(50, 150);
-                    setActionTime(tmpaction);
+                    setActionTime(rnd.Next(50, 150));
                 }
                 if (action_count < action_time)
                 {
@@ -278,7 +277,7 @@ namespace OOPs
         }
         public void LockOnMainCharacter(MainCharacter main)
         {
-            move_angle = Math.Atan2(Convert.ToDouble(main.posY - posY), Convert.ToDouble(main.posX - posX));
+            move_angle = Math.Atan2(main.posY - posY, main.posX - posX);
         }
 
 

@@ -120,7 +120,6 @@ namespace OOPs {
             // method.
             Bitmap floatLayer = new Bitmap(800, 1100);
             Graphics g = Graphics.FromImage(floatLayer);
-            Graphics g_n = Graphics.FromImage(floatLayer);
             Graphics g2 = Graphics.FromImage(floatLayer);
             Graphics g3 = Graphics.FromImage(floatLayer);
             Graphics g4 = Graphics.FromImage(floatLayer);
@@ -199,7 +198,6 @@ namespace OOPs {
 
             e.Graphics.DrawImage(floatLayer, 0, 0);
             g.Dispose();
-            g_n.Dispose();
             g2.Dispose();
             g3.Dispose();
             g4.Dispose();

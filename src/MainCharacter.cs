@@ -46,14 +46,14 @@ namespace OOPs
         public void scoreUpdate()
         {
             int rest = score;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < f1.score.Length; i++)
             {
                 f1.score[i].Image = f1.Numbers.Images[rest % 10];
                 rest /= 10;
             }
             PictureBox[] lives = { f1.l1, f1.l2, f1.l3, f1.l4, f1.l5 };
             PictureBox[] powers = { f1.p1, f1.p2, f1.p3, f1.p4, f1.p5 };
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < lives.Length; i++)
             {
                 lives[i].Visible = i < Life;
                 powers[i].Visible = i < power;
@@ -117,7 +117,7 @@ namespace OOPs
             if (drop_type == 2)
             {
                 int[] others = { 0, 1, 3, 4 };
-                drop_type = others[new Random().Next(4)];
+                drop_type = others[new Random().Next(others.Length)];
             }
             switch (drop_type)
             {
